@@ -209,9 +209,8 @@ namespace Transfert_MC2100.UI
 			{
 				if ( !line.Equals("") && !line.Trim().StartsWith("[") && !line.Trim().StartsWith("#")) 
 				{
-					// Only the text between the first and second '=' is kept as the value, so
-					// "a=b=c" loads as a -> "b".
-					string [] keyValue = line.Split("=".ToCharArray());
+					// Only the first '=' separates key and value, so "a=b=c" loads as a -> "b=c".
+					string [] keyValue = line.Split("=".ToCharArray(), 2);
 					string key = keyValue[0].Trim();
 					string value = "";
 					if (keyValue.Length > 1) {
@@ -247,10 +246,9 @@ namespace Transfert_MC2100.UI
 		{
 			// Keys present in the file but absent from memory are added back first, so saving
 			// never drops unknown entries; in-memory values win over file values.
-			mergeParametersDsk(paramName, param);
-			// Write failures are swallowed, so a save to a read-only folder fails without notice.
 			try 
 			{
+				mergeParametersDsk(paramName, param);
 				using(StreamWriter w = new StreamWriter(ParamPath + paramName))
 				{
 					foreach (string key in param.Keys)
@@ -260,7 +258,10 @@ namespace Transfert_MC2100.UI
 					w.Close();
 				}
 			}
-			catch (Exception){}
+			catch (Exception e)
+			{
+				MessageBox.Show("Fichier " + ParamPath + paramName + " non enregistré : " + e.Message);
+			}
 
 		}
 

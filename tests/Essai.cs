@@ -21,6 +21,9 @@ namespace Transfert_MC2100.Tests
 
 		static Essai()
 		{
+			// xunit starts a Task.Delay as its runner exits, and Mono crashes if its timer is first set
+			// up then.
+			System.Threading.Tasks.Task.Delay(1).Wait();
 			File.WriteAllText(FichierIni, "RepertoireRecoitdesTerminaux=" + Import + "\nRepertoireEnvoiVersTerminal=" + Export
 				+ "\nEffacementAuto=OUI\nMessageAValider=NON\nTimeoutCopieCEms=20000\n");
 		}

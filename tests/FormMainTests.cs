@@ -59,6 +59,35 @@ namespace Transfert_MC2100.Tests
 			}
 		}
 
+		[Fact]
+		public void Parametres_Enregistrer_GardeLesValeursQuiContiennentEgal()
+		{
+			File.AppendAllText(FichierIni, "Autre=a=b\n");
+			using (FormMain fenetre = Ouvrir())
+			{
+				Repondre(dialogue => dialogue.DialogResult = DialogResult.Yes);
+				Menu(fenetre, "effacementAutomatiqueToolStripMenuItem");
+				Assert.Contains("Autre=a=b", File.ReadAllLines(FichierIni));
+			}
+		}
+
+		[Fact]
+		public void Parametres_FichierVerrouille_SignaleLEchec()
+		{
+			Form erreur = null;
+			using (FormMain fenetre = Ouvrir())
+			using (new FileStream(FichierIni, FileMode.Open, FileAccess.Read, FileShare.None))
+			{
+				Repondre(question =>
+				{
+					question.DialogResult = DialogResult.Yes;
+					Repondre(boite => { erreur = boite; boite.DialogResult = DialogResult.OK; });
+				});
+				Menu(fenetre, "effacementAutomatiqueToolStripMenuItem");
+			}
+			Assert.NotNull(erreur);
+		}
+
 		[Theory]
 		[InlineData("répertoireImportToolStripMenuItem", "labelRepImport", "RepertoireRecoitdesTerminaux")]
 		[InlineData("répertoireExportToolStripMenuItem", "labelRepExport", "RepertoireEnvoiVersTerminal")]
