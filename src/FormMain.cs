@@ -116,7 +116,7 @@ namespace Transfert_MC2100.UI {
             // Recreated on every reception, because CreateText truncates an existing file. This
             // keeps VIDE.TXT empty for suppprimeFichierRecu, which pushes it over the terminal
             // data.
-            CreateFichierVide(ParametersEntity.getInstance().RepertoireRecoitdesTerminaux+@"\VIDE.TXT");
+            CreateFichierVide(ParametersEntity.getInstance().RepertoireRecoitdesTerminaux + "\\" + FICHIER_VIDE);
 
             listBoxMessage.Items.Clear();
 
