@@ -114,7 +114,7 @@ namespace Transfert_MC2100.UI {
 
             CreateDir(ParametersEntity.getInstance().RepertoireRecoitdesTerminaux);
             // Recreated on every reception, because CreateText truncates an existing file. This
-            // keeps VIDE.TXT empty for suppprimeFichierRecu, which pushes it over the terminal
+            // keeps VIDE.TXT empty for supprimeFichierRecu, which pushes it over the terminal
             // data.
             CreateFichierVide(ParametersEntity.getInstance().RepertoireRecoitdesTerminaux + "\\" + FICHIER_VIDE);
 
@@ -157,7 +157,7 @@ namespace Transfert_MC2100.UI {
                         }
                         else
                         {
-                            if (suppprimeFichierRecu())
+                            if (supprimeFichierRecu())
                             {
                                 String info = "Fichier reçu \n\r" + "> Nombre de ligne(s) = " + nbl + " ";
 
@@ -239,7 +239,7 @@ namespace Transfert_MC2100.UI {
         }
 
 
-        public bool suppprimeFichierRecu()
+        public bool supprimeFichierRecu()
         {
             bool check = false;
 
