@@ -29,7 +29,7 @@ namespace Transfert_MC2100.UI
 	
 		#endregion Attributes
 		
-		#region Cosntructor
+		#region Constructor
 		
 		private ParametersEntity()
 		{
