@@ -270,7 +270,6 @@ namespace Transfert_MC2100.UI {
         /// </summary>
         private Boolean CopieFichiers(FileInfo[] listeFichiers, String cheminSource, String cheminDestination)
         {
-            DateTime dt_start = DateTime.Now;
             Boolean check = false;
 
             int cpt = 0;
@@ -338,7 +337,6 @@ namespace Transfert_MC2100.UI {
 
         private Boolean CopieFichiers(List<String> listeFichiers, String cheminSource, String cheminDestination)
         {
-            DateTime dt_start = DateTime.Now;
             Boolean check = false;
 
             int cpt = 0;
@@ -398,7 +396,6 @@ namespace Transfert_MC2100.UI {
 
         private Boolean CopieFichiers(List<String> listeFichiers, List<String> listeFichiersDest, String cheminSource, String cheminDestination)
         {
-            DateTime dt_start = DateTime.Now;
             Boolean check = false;
 
             int cpt = 0;
